@@ -1,0 +1,9 @@
+namespace RalveZa.TriggerSystem
+{
+    public interface ITriggerGroup
+    {
+        void ActivateTriggers();
+
+        void DeactivateTriggers();
+    }
+}

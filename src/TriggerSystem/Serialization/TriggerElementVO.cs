@@ -1,0 +1,7 @@
+namespace RalveZa.TriggerSystem.Serialization
+{
+    public abstract class TriggerElementVO
+    {
+        public TriggerValueVO[] @params;
+    }
+}
