@@ -1,0 +1,6 @@
+namespace RalveZa.TriggerSystem
+{
+    public interface ITriggerElement
+    {
+    }
+}
