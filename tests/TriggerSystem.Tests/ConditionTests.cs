@@ -26,7 +26,7 @@ namespace RalveZa.TriggerSystem.Tests
         [Fact]
         public void ChecksOnlyConditionsOfTheIndexAsked()
         {
-            IndexedCondition condition = new IndexedCondition { index = 1 };
+            IndexedCondition condition = new IndexedCondition(1);
             condition.Init(new List<ITriggerValue>(), false);
             Trigger trigger = TestTrigger.Create(new GameObject("Triggers"), "T", condition);
 

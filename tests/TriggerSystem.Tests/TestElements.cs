@@ -22,11 +22,20 @@ namespace RalveZa.TriggerSystem.Tests
             this.valueName = valueName;
         }
 
-        public void Activate(ITrigger trigger) { this.trigger = trigger; }
+        public void Activate(ITrigger trigger)
+        {
+            this.trigger = trigger;
+        }
 
-        public void Deactivate() { trigger = null; }
+        public void Deactivate()
+        {
+            trigger = null;
+        }
 
-        public void SetDataBank(ITriggerDataBankProvider triggerDataBank) { dataBank = triggerDataBank; }
+        public void SetDataBank(ITriggerDataBankProvider triggerDataBank)
+        {
+            dataBank = triggerDataBank;
+        }
 
         public void Fire(string value)
         {
@@ -54,9 +63,17 @@ namespace RalveZa.TriggerSystem.Tests
 
     public class IndexedCondition : TriggerValue<bool>
     {
-        public int index;
+        private readonly int index;
 
-        public override int GetConditionIndex() { return index; }
+        public IndexedCondition(int index)
+        {
+            this.index = index;
+        }
+
+        public override int GetConditionIndex()
+        {
+            return index;
+        }
     }
 
     public static class TestTrigger
