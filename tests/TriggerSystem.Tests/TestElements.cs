@@ -14,6 +14,7 @@ namespace RalveZa.TriggerSystem.Tests
     {
         public string valueName { get; private set; }
         public ITrigger trigger { get; private set; }
+        public int activations { get; private set; }
 
         private ITriggerDataBankProvider dataBank;
 
@@ -25,6 +26,7 @@ namespace RalveZa.TriggerSystem.Tests
         public void Activate(ITrigger trigger)
         {
             this.trigger = trigger;
+            activations++;
         }
 
         public void Deactivate()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 
 using RalveZa.TriggerSystem.Impl;
 
@@ -9,6 +10,17 @@ namespace RalveZa.TriggerSystem.Tests
 {
     public class TriggerStateTests
     {
+        private class DeactivatingAction : TriggerAction
+        {
+            public Trigger trigger { get; set; }
+
+            public override IEnumerator Execute()
+            {
+                trigger.Deactivate();
+                yield break;
+            }
+        }
+
         private readonly TestEvent triggerEvent = new TestEvent("EVENT");
         private readonly Trigger trigger;
 
@@ -51,6 +63,20 @@ namespace RalveZa.TriggerSystem.Tests
             trigger.Activate();
             trigger.Deactivate();
 
+            Assert.Null(triggerEvent.trigger);
+        }
+
+        [Fact]
+        public void TriggerDeactivatedWhileItsActionsRunStaysDisarmed()
+        {
+            DeactivatingAction action = new GameObject("Actions").AddComponent<DeactivatingAction>();
+            action.trigger = trigger;
+            trigger.actions.Add(action);
+            trigger.Activate();
+
+            triggerEvent.Fire("a");
+
+            Assert.Single(TestTrigger.Runs(trigger));
             Assert.Null(triggerEvent.trigger);
         }
     }

@@ -24,6 +24,8 @@ namespace RalveZa.TriggerSystem.Tests
             Assert.False(trigger.dataBank.HasValue("OTHER"));
             Assert.Equal(7, trigger.dataBank.GetValue<int>("INITIAL"));
             Assert.Equal("HighScore", trigger.dataBank.GetValue<string>(DefaultTriggerDatabankNames.TRIGGER_ID));
+            Assert.Equal(2, first.activations);
+            Assert.Equal(2, second.activations);
 
             first.Fire("c");
             second.Fire("d");

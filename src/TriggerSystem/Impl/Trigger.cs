@@ -156,8 +156,8 @@ namespace RalveZa.TriggerSystem.Impl
                 else
                 {
                     dataBank.CleanData(false);
+                    ResetEvents();
                 }
-                ResetEvents();
             }
         }
 
@@ -223,7 +223,10 @@ namespace RalveZa.TriggerSystem.Impl
             }
 
             dataBank.CleanData(false);
-            ResetEvents();
+            if (currentState == TriggerState.Active)
+            {
+                ResetEvents();
+            }
         
             Logger.Log($"[{triggerName}] Phase 3 (Actions) complete.", TriggerLoggerLevel.TriggerSystem);
         }
