@@ -34,9 +34,9 @@ namespace RalveZa.TriggerSystem.Serialization
                 this.triggerConditions.Add(new TriggerValueVO(triggerCondition));
             }
             this.triggerActions = new List<TriggerActionVO>();
-            foreach (TriggerActionVO trigertAction in src.triggerActions)
+            foreach (TriggerActionVO triggerAction in src.triggerActions)
             {
-                this.triggerActions.Add(new TriggerActionVO(trigertAction));
+                this.triggerActions.Add(new TriggerActionVO(triggerAction));
             }
         }
     }
